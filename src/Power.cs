@@ -80,6 +80,7 @@ namespace GoFourth
             Class = reader.GetAttribute("class");
             Level = Int32.Parse(reader.GetAttribute("level"));
             Usage = (PowerUsage) Enum.Parse(typeof(PowerUsage), reader.GetAttribute("usage"));
+            ActionType = (ActionType) Enum.Parse(typeof(ActionType), reader.GetAttribute("actiontype"));
             TargetType = (TargetType) Enum.Parse(typeof(TargetType), reader.GetAttribute("targettype"));
             TargetText = reader.GetAttribute("targettext");
             NumberOfUses = Int32.Parse(reader.GetAttribute("numberofuses"));
@@ -120,9 +121,6 @@ namespace GoFourth
             Keywords.Sort();
         }
 
-        /// <summary>
-        /// ActionType is not written, so a saved power loads back with the default Standard action.
-        /// </summary>
         public void Save(XmlWriter writer)
         {
             writer.WriteStartElement("power");
@@ -131,6 +129,7 @@ namespace GoFourth
             writer.WriteAttributeString("class", Class);
             writer.WriteAttributeString("level", Level.ToString());
             writer.WriteAttributeString("usage", Usage.ToString());
+            writer.WriteAttributeString("actiontype", ActionType.ToString());
             writer.WriteAttributeString("targettype", TargetType.ToString());
             writer.WriteAttributeString("targettext", TargetText);
             writer.WriteAttributeString("numberofuses", NumberOfUses.ToString());

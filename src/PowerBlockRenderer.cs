@@ -27,9 +27,7 @@ namespace GoFourth
                 // The block is drawn before its height is known, which is why an overflowing block
                 // is painted over in white below.
                 blockDimensions = RenderPowerBlock(g, location, renderableArea.Width / 2 - spacing, sortedPowers[currentPower]);
-                // Compares against Height, not Bottom, so this holds only when the area's top is
-                // at zero.
-                if (location.Y + blockDimensions.Height > renderableArea.Height)
+                if (location.Y + blockDimensions.Height > renderableArea.Bottom)
                 {
                     g.FillRectangle(Brushes.White, new RectangleF(location, blockDimensions));
                     // A block that overflows from the top of a column will never fit, so it is
@@ -195,7 +193,9 @@ namespace GoFourth
             // The keywords start after the usage word and star and wrap to a 15-unit hanging
             // indent.
             blockSize = RenderStringWithIndent(g, new PointF(where.X, currentLocation.Y), width, boldFont, keywordString, currentLocation.X - where.X, 15);
-            currentLocation.X = where.X; currentLocation.Y += blockSize.Height;
+            // With no keywords nothing is drawn and the height is zero, yet the usage line still
+            // takes one line.
+            currentLocation.X = where.X; currentLocation.Y += Math.Max(blockSize.Height, boldFont.Height);
 
             blockSize = RenderString(g, currentLocation, width, boldFont, power.ActionType.ToString() + " Action");
 

@@ -165,7 +165,7 @@ namespace GoFourth
             }
             catch (Exception ex)
             {
-                MessageBox.Show(this, ex.Message, "Could not open " + openFileDialog.FileName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(this, "Could not open " + openFileDialog.FileName + ":\n" + ex.Message, "Open", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

@@ -142,6 +142,7 @@ namespace GoFourth
 
             this.levelNumericUpDown.Location = new System.Drawing.Point(310, 117);
             this.levelNumericUpDown.Maximum = 2147483647;
+            this.levelNumericUpDown.Minimum = -2147483648;
             this.levelNumericUpDown.Size = new System.Drawing.Size(270, 20);
             this.levelNumericUpDown.ValueChanged += new System.EventHandler(this.field_Changed);
 
@@ -189,6 +190,7 @@ namespace GoFourth
 
             this.numberOfUsesNumericUpDown.Location = new System.Drawing.Point(310, 252);
             this.numberOfUsesNumericUpDown.Maximum = 2147483647;
+            this.numberOfUsesNumericUpDown.Minimum = -2147483648;
             this.numberOfUsesNumericUpDown.Size = new System.Drawing.Size(270, 20);
             this.numberOfUsesNumericUpDown.ValueChanged += new System.EventHandler(this.field_Changed);
 

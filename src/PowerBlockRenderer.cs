@@ -31,10 +31,14 @@ namespace GoFourth
                 {
                     g.FillRectangle(Brushes.White, new RectangleF(location, blockDimensions));
                     // A block that overflows from the top of a column will never fit, so it is
-                    // marked rather than retried; the loop then moves on to the next power.
+                    // marked rather than retried; the loop then moves on to the next power, below
+                    // the mark so that it stays visible.
                     if (location.Y == renderableArea.Top)
                     {
-                        g.DrawString("Can't fit!", new Font("Lucida Sans", 12), Brushes.Red, location.X, location.Y);
+                        Font markFont = new Font("Lucida Sans", 12);
+                        g.DrawString("Can't fit!", markFont, Brushes.Red, location.X, location.Y);
+                        location.Y += markFont.Height + spacing;
+                        markFont.Dispose();
                     }
                     else if (location.X == renderableArea.Left)
                     {
@@ -120,7 +124,10 @@ namespace GoFourth
 
             // The header fill covers the black text just drawn, so the name is drawn a second time
             // below.
-            g.FillRectangle(new SolidBrush(color), new RectangleF(where, new SizeF(width, renderedSize.Height)));
+            using (SolidBrush headerBrush = new SolidBrush(color))
+            {
+                g.FillRectangle(headerBrush, new RectangleF(where, new SizeF(width, renderedSize.Height)));
+            }
 
             for (int u = 0; u < uses; u++ )
             {
@@ -145,6 +152,10 @@ namespace GoFourth
             // Must be reset, since every other text helper draws with currentTextColor.
             currentTextColor = Color.Black;
 
+            rightJustify.Dispose();
+            useHeadFont.Dispose();
+            nameHeadFont.Dispose();
+            family.Dispose();
             return renderedSize;
         }
 
@@ -157,11 +168,19 @@ namespace GoFourth
             // the drawn text.
             SizeF blockSize = g.MeasureString(flavor, flavorFont, (int) width);
             RectangleF bounds = new RectangleF(where, new SizeF(width, blockSize.Height));
-            Brush shading = new System.Drawing.Drawing2D.LinearGradientBrush(bounds, shadingColor, Color.White, System.Drawing.Drawing2D.LinearGradientMode.Horizontal);
-
-            g.FillRectangle(shading, bounds);
+            // An empty flavor measures no height, and a gradient brush can't be made for an empty
+            // area.
+            if (bounds.Height > 0)
+            {
+                using (Brush shading = new System.Drawing.Drawing2D.LinearGradientBrush(bounds, shadingColor, Color.White, System.Drawing.Drawing2D.LinearGradientMode.Horizontal))
+                {
+                    g.FillRectangle(shading, bounds);
+                }
+            }
             g.DrawString(flavor, flavorFont, Brushes.Black, bounds);
 
+            flavorFont.Dispose();
+            family.Dispose();
             return bounds.Size;
         }
 
@@ -208,11 +227,14 @@ namespace GoFourth
             {
                 // Target text follows the target type on the same line, indented by the type's
                 // width; when TargetText is empty, the type's measured height sets the row height.
-                blockSize = RenderStringWithIndent(g, currentLocation, width - currentLocation.X + where.X - blockSize.Width, regularFont, power.TargetText, blockSize.Width, 0);
+                blockSize = RenderStringWithIndent(g, currentLocation, width - currentLocation.X + where.X, regularFont, power.TargetText, blockSize.Width, 0);
             }
 
             currentLocation.X = where.X; currentLocation.Y += blockSize.Height;
 
+            regularFont.Dispose();
+            boldFont.Dispose();
+            family.Dispose();
             return new SizeF(width, currentLocation.Y - where.Y);
         }
 
@@ -230,11 +252,12 @@ namespace GoFourth
             }
 
             // First pass only measures; the background fill below covers this text, so it is drawn
-            // again at line 235.
+            // again below.
             SizeF textSize = RenderStringWithIndent(g, where, width, regularFont, line.Text, blockSize.Width, 15);
             RectangleF boundingBox = new RectangleF(where, new SizeF(width, textSize.Height));
             Brush backColor = null;
-            if (shaded)
+            // An empty text has no height, and a gradient brush can't be made for an empty area.
+            if (shaded && boundingBox.Height > 0)
             {
                 backColor = new System.Drawing.Drawing2D.LinearGradientBrush(boundingBox, shadingColor, Color.White, System.Drawing.Drawing2D.LinearGradientMode.Horizontal);
             }
@@ -243,13 +266,24 @@ namespace GoFourth
                 backColor = Brushes.White;
             }
             g.FillRectangle(backColor, boundingBox);
+            // The shared white brush is not ours to dispose.
+            if (backColor != Brushes.White)
+            {
+                backColor.Dispose();
+            }
 
             if (line.Header != "")
             {
-                g.DrawString(line.Header + ": ", boldFont, new SolidBrush(currentTextColor), where);
+                using (SolidBrush headerBrush = new SolidBrush(currentTextColor))
+                {
+                    g.DrawString(line.Header + ": ", boldFont, headerBrush, where);
+                }
             }
 
             RenderStringWithIndent(g, where, width, regularFont, line.Text, blockSize.Width, 15);
+            boldFont.Dispose();
+            regularFont.Dispose();
+            family.Dispose();
             return boundingBox.Size;
         }
 
@@ -259,7 +293,10 @@ namespace GoFourth
             // matches what is drawn.
             SizeF renderedSize = g.MeasureString(text, font, (int)width, StringFormat.GenericTypographic);
 
-            g.DrawString(text, font, new SolidBrush(currentTextColor), where, StringFormat.GenericTypographic);
+            using (SolidBrush textBrush = new SolidBrush(currentTextColor))
+            {
+                g.DrawString(text, font, textBrush, where, StringFormat.GenericTypographic);
+            }
             return renderedSize;
         }
         
@@ -286,9 +323,10 @@ namespace GoFourth
         {
             // Render as many words as fit on one line, returning the remaining text.
             int toRender = 1;
-            // Grows the prefix until it reaches a newline, the end of the text, or the width; at
-            // least one character is always taken, so the caller's loop always makes progress.
-            while (toRender < text.Length && text[toRender] != '\n' && g.MeasureString(text.Substring(0, toRender), font, Int32.MaxValue, StringFormat.GenericTypographic).Width < width)
+            // Grows the prefix while one more character still fits and is not a newline, up to the
+            // end of the text; at least one character is always taken, so the caller's loop always
+            // makes progress.
+            while (toRender < text.Length && text[toRender] != '\n' && g.MeasureString(text.Substring(0, toRender + 1), font, Int32.MaxValue, StringFormat.GenericTypographic).Width < width)
             {
                 toRender++;
             }
@@ -300,7 +338,10 @@ namespace GoFourth
                 toRender--;
             }
 
-            g.DrawString(text.Substring(0, toRender), font, new SolidBrush(currentTextColor), where, StringFormat.GenericTypographic);
+            using (SolidBrush textBrush = new SolidBrush(currentTextColor))
+            {
+                g.DrawString(text.Substring(0, toRender), font, textBrush, where, StringFormat.GenericTypographic);
+            }
             // TrimStart removes the space or newline at the break, so the next line does not start
             // with it.
             return text.Substring(toRender).TrimStart();

@@ -7,7 +7,7 @@ namespace GoFourth.Tests
     public class PowerBlockRendererTests
     {
         [Fact]
-        public void ThePowerWithNoKeywordsKeepsItsUsageLine()
+        public void EmptyKeywordsFlavorAndDescriptionTextDrawInPlace()
         {
             PowerBlockRenderer renderer = new PowerBlockRenderer();
             using (Bitmap bitmap = new Bitmap(400, 400))
@@ -18,6 +18,12 @@ namespace GoFourth.Tests
                 Power withoutKeywords = new Power();
 
                 Assert.Equal(renderer.RenderPowerBlock(g, PointF.Empty, 300, withKeyword).Height, renderer.RenderPowerBlock(g, PointF.Empty, 300, withoutKeywords).Height);
+
+                // As the editor leaves a power whose flavor box is cleared: nothing to shade.
+                Power withoutTexts = new Power();
+                withoutTexts.Flavor = "";
+                withoutTexts.DescriptionLines.Add(new Power.PowerDescriptionLine("Effect", ""));
+                Assert.True(renderer.RenderPowerBlock(g, PointF.Empty, 300, withoutTexts).Height > 0);
             }
         }
 

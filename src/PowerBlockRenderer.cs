@@ -218,7 +218,6 @@ namespace GoFourth
 
             blockSize = RenderString(g, currentLocation, width, boldFont, power.ActionType.ToString() + " Action");
 
-            currentLocation.X = where.X;
             // The target column is fixed at the width of "Standard Action", the longest action
             // text, so targets line up across blocks whatever the action.
             currentLocation.X = where.X + g.MeasureString("Standard Action", boldFont).Width;

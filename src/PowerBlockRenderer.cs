@@ -10,7 +10,7 @@ namespace GoFourth
         {
             PointF location = new PointF(renderableArea.Left, renderableArea.Top);
             // Start of the right-hand column: half the area width from the left edge.
-            float oldX = renderableArea.Left + renderableArea.Width / 2;
+            float rightColumnX = renderableArea.Left + renderableArea.Width / 2;
             SizeF blockDimensions;
 
             // Sorts a copy so the caller's collection keeps its order; the order comes from
@@ -43,7 +43,7 @@ namespace GoFourth
                     else if (location.X == renderableArea.Left)
                     {
                         location.Y = renderableArea.Top;
-                        location.X = oldX + spacing;
+                        location.X = rightColumnX + spacing;
                         // Cancels the loop increment so the same power is drawn again at the top
                         // of the right column.
                         currentPower--;

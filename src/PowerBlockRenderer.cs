@@ -98,7 +98,7 @@ namespace GoFourth
             Font useHeadFont = new Font(family, 8.5f, FontStyle.Bold);
             Color color = Color.Black;
             PointF currentLocation = where;
-            SizeF renderedWidth;
+            SizeF powerTypeSize;
             SizeF renderedSize;
 
             switch (usage)
@@ -116,11 +116,11 @@ namespace GoFourth
                     break;
             }
 
-            renderedWidth = g.MeasureString(powerType, useHeadFont);
+            powerTypeSize = g.MeasureString(powerType, useHeadFont);
             // First pass measures the wrapped name and draws it in black; the first-line indent
             // leaves room for one use box per use, and the width leaves room for the type text on
             // the right.
-            renderedSize = RenderStringWithIndent(g, where, width - renderedWidth.Width, nameHeadFont, powerName, nameHeadFont.Height * uses, 30);
+            renderedSize = RenderStringWithIndent(g, where, width - powerTypeSize.Width, nameHeadFont, powerName, nameHeadFont.Height * uses, 30);
 
             // The header fill covers the black text just drawn, so the name is drawn a second time
             // below.
@@ -148,7 +148,7 @@ namespace GoFourth
             currentTextColor = Color.White;
             // currentLocation.X has moved past the use boxes, so the indent here equals the one
             // used in the measuring pass.
-            RenderStringWithIndent(g, where, width - renderedWidth.Width, nameHeadFont, powerName, currentLocation.X - where.X, 30);
+            RenderStringWithIndent(g, where, width - powerTypeSize.Width, nameHeadFont, powerName, currentLocation.X - where.X, 30);
             // Must be reset, since every other text helper draws with currentTextColor.
             currentTextColor = Color.Black;
 
